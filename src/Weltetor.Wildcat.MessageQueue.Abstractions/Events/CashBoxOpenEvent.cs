@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+
+namespace Weltetor.Wildcat.MessageQueue.Abstractions.Events
+{
+    public class CashBoxOpenEvent : BaseEvent
+    {
+        public CashBoxOpenEvent()
+        {
+        }
+
+        public CashBoxOpenEvent(Guid outletId, Guid posId, string posName, DateTime timeStamp)
+        {
+            OutletId = outletId;
+            PosId = posId;
+            PosName = posName;
+            TimeStamp = timeStamp;
+        }
+
+        public Guid OutletId { get; set; }
+
+        public Guid PosId { get; set; }
+
+        public string PosName { get; set; }
+
+        public DateTime TimeStamp { get; set; }
+
+        public override Version GetDtoVersion()
+        {
+            return new Version(1, 0);
+        }
+
+        protected override IEnumerable<Version> GetSubVersions()
+        {
+            return new List<Version>();
+        }
+    }
+}

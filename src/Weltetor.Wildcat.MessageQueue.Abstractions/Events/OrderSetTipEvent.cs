@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
+
+namespace Weltetor.Wildcat.MessageQueue.Abstractions.Events
+{
+    public class OrderSetTipEvent : BaseEvent
+    {
+        public OrderSetTipEvent()
+        {
+        }
+
+        public OrderSetTipEvent(Guid orderId, Guid outletId, PaymentMethod paymentMethod, Money previousTip, Money newTip, Guid? closedCheckTenantUserId, Guid? closedCheckClientId)
+        {
+            OrderId = orderId;
+            OutletId = outletId;
+            PaymentMethod = paymentMethod;
+            PreviousTip = previousTip;
+            NewTip = newTip;
+            ClosedCheckTenantUserId = closedCheckTenantUserId;
+            ClosedCheckClientId = closedCheckClientId;
+        }
+
+        public Guid OrderId { get; set; }
+
+        public Guid OutletId { get; set; }
+
+        public PaymentMethod PaymentMethod { get; set; }
+
+        public Money PreviousTip { get; set; }
+
+        public Money NewTip { get; set; }
+
+        public Guid? ClosedCheckTenantUserId { get; set; }
+
+        public Guid? ClosedCheckClientId { get; set; }
+
+        public override Version GetDtoVersion()
+        {
+            return new Version(1, 0);
+        }
+
+        protected override IEnumerable<Version> GetSubVersions()
+        {
+            return new List<Version>();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Weltetor.Wildcat.MessageQueue.Abstractions
+{
+    public interface ITopic
+    {
+        string Name { get; }
+
+        IReadOnlyCollection<IPartition> Partitions { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Weltetor.Wildcat.MessageQueue.Abstractions
+{
+    public interface IUpsertRepositoryFactory
+    {
+        IUpsertRepository GetRepository<TEntity>();
+    }
+}
