@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Enums
+{
+    public enum OrderPaymentStatuses
+    {
+        Refunded = 1,
+        PartlyRefunded = 2
+    }
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Events.InboxEvents
+{
+    public interface IInboxEvent
+    {
+    }
+}

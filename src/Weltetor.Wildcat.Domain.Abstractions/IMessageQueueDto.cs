@@ -1,0 +1,9 @@
+using System;
+
+namespace Weltetor.Wildcat.Domain.Abstractions
+{
+    public interface IMessageQueueDto
+    {
+        Version GetDtoVersion();
+    }
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions
+{
+    public interface IRepository<T>
+    {
+    }
+}

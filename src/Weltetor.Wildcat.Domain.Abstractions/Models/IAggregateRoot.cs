@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Models
+{
+    public interface IAggregateRoot
+    {
+    }
+}

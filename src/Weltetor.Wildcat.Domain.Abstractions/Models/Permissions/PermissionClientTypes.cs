@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Models.Permissions
+{
+    public enum PermissionClientTypes
+    {
+    }
+}

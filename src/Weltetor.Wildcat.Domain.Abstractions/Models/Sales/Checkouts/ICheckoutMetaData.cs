@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checkouts
+{
+    public interface ICheckoutMetaData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Models.Sales
+{
+    public class Receipt
+    {
+    }
+}

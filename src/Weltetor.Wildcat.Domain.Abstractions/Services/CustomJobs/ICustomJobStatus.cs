@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Services.CustomJobs
+{
+    public interface ICustomJobStatus
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.Services.Threads
+{
+    public interface IThreadLanguageService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing
+{
+    public enum OutputTypes
+    {
+        Text,
+        NewLine,
+        Separator,
+        Image
+    }
+}

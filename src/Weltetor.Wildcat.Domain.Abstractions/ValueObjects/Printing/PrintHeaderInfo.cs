@@ -1,0 +1,6 @@
+namespace Weltetor.Wildcat.Domain.Abstractions.ValueObjects.Printing
+{
+    public class PrintHeaderInfo
+    {
+    }
+}
