@@ -27,7 +27,7 @@ namespace Weltetor.Wildcat.MessageQueue.Abstractions.Tests
                 Id = Guid.NewGuid(),
                 TotalAmount = new Money(12.50m),
                 Items = new List<OrderItem> { new() { Id = Guid.NewGuid(), Quantity = new Quantity(2), TotalPriceInclTax = new Money(12.50m) } },
-                Payments = new List<OrderPayment> { new() { Id = Guid.NewGuid(), Amount = new Money(12.50m), Status = OrderPaymentStatuses.Refunded } },
+                Payments = new List<OrderPayment> { new() { Id = Guid.NewGuid(), Amount = new Money(12.50m) } },
             };
 
             var read = RoundTrip(order);
