@@ -4,6 +4,7 @@ using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checks;
 using Weltetor.Wildcat.Domain.Abstractions.Models.Sales.Checkouts;
 using Weltetor.Wildcat.Domain.Abstractions.ValueObjects;
 using Weltetor.Wildcat.MessageQueue.Abstractions.Models.Accounts;
+using Weltetor.Wildcat.MessageQueue.Abstractions.Models.ProductGroups;
 using Weltetor.Wildcat.MessageQueue.Abstractions.Models.Sales.Checkouts;
 using Weltetor.Wildcat.MessageQueue.Abstractions.Models.Sales.Checks;
 using Weltetor.Wildcat.MessageQueue.Abstractions.Models.Sales.Orders;
@@ -72,6 +73,10 @@ namespace Weltetor.Wildcat.MessageQueue.Abstractions.Tests
 
             Assert.Equal(created.AddDays(2), deleted.SourceModified);
             Assert.Equal(created.AddDays(1), kept.SourceModified);
+
+            var deletedGroup = new ProductGroup(Guid.NewGuid(), created, created.AddDays(1), Guid.NewGuid(), "Drinks", default, created.AddDays(2),
+                                                [], []);
+            Assert.Equal(created.AddDays(2), deletedGroup.SourceModified);
         }
 
         [Fact]

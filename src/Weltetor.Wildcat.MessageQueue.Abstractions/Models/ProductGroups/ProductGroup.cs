@@ -21,7 +21,7 @@ namespace Weltetor.Wildcat.MessageQueue.Abstractions.Models.ProductGroups
             Deleted = deleted;
             Taxes = taxes;
             OutletSettings = outletSettings;
-            SourceModified = created.MaxCoalesceUtcNow(modified);
+            SourceModified = created.MaxCoalesceUtcNow(modified, deleted);
         }
 
 
