@@ -82,9 +82,9 @@ namespace Weltetor.Wildcat.MessageQueue.Abstractions.Failboxes
         {
             Tries++;
 
-            int u = Math.Clamp(Tries, 13, 200);
-            double v = Math.Clamp((u * (u + 1)) / 3, 1, (60 * 60));
-            NextRetryTime = DateTime.UtcNow.AddSeconds(v);
+            int clampedTries = Math.Clamp(Tries, 13, 200);
+            double delaySeconds = Math.Clamp((clampedTries * (clampedTries + 1)) / 3, 1, (60 * 60));
+            NextRetryTime = DateTime.UtcNow.AddSeconds(delaySeconds);
         }
         public void SetLastErrorCode(Guid lastErrorCode, int tries)
         {
